@@ -1,0 +1,68 @@
+using GoogleMobileAds.Api;
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Full-screen-only variant, kept alive across scenes like the main helper.
+/// </summary>
+public class Adsmanager : MonoBehaviour
+{
+    public static Adsmanager Instance { get; set; }
+
+    
+    private const string interstitialAdId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
+    private InterstitialAd interstitialAd;
+    public bool interstitialLoaded;
+    public bool interstitialClosed;
+    AdRequest request;
+
+    private BannerView bann;
+    private BannerView erview;
+    private BannerView bannerview;
+    void Awake()
+    {
+        // The first instance becomes Instance. Later copies destroy their own game object.
+        if(Instance == null)
+        {
+            Instance = this;
+        }
+        else
+        {
+            Destroy(this.gameObject);
+        }
+        DontDestroyOnLoad(this.gameObject);
+
+        interstitialAd = new InterstitialAd(interstitialAdId);
+
+        request = new AdRequest.Builder().Build();
+        interstitialAd.LoadAd(request);
+
+
+
+
+    }
+
+    public void Showinterstitial()
+    {
+        // Each call requests a fresh ad first. It shows only if an ad already reports loaded, and
+        // otherwise just logs.
+        request = new AdRequest.Builder().Build();
+        interstitialAd.LoadAd(request);
+        if (interstitialAd.IsLoaded()) {
+            interstitialLoaded = true;
+            interstitialAd.Show();
+            print("loaded and showed interstitial");
+        }
+        else {
+            print("Not Ready yet");
+        }
+    }
+    void InterstitialAd_onAdClosed(object sender, EventArgs e)
+    {
+        print("success, the ad is closed now");
+        interstitialLoaded = false;
+        interstitialClosed = true;
+
+    }
+
+}
