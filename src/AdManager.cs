@@ -39,6 +39,7 @@ public class AdManager : MonoBehaviour
         // Keeps the helper and its loaded ads alive through scene changes.
         DontDestroyOnLoad(this.gameObject);
         interstitialAd = new InterstitialAd(InterstitialAdId);
+        interstitialAd.OnAdClosed += Interstitial_onAdClosed;
 
         request = new AdRequest.Builder().Build();
         interstitialAd.LoadAd(request);
@@ -51,6 +52,7 @@ public class AdManager : MonoBehaviour
         rewardBasedVideo.LoadAd(request2,RewardVideoAdId); 
        
        rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded; // if I watch the ad completly then I can get a reward
+       rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
       
     }
 
@@ -71,7 +73,7 @@ public class AdManager : MonoBehaviour
 
    public void HandleRewardBasedVideoClosed (object sender , EventArgs args)
     {
-       
+        rewardBasedVideo.LoadAd(request2, RewardVideoAdId);
 
     }
 

@@ -33,6 +33,7 @@ public class Adsmanager : MonoBehaviour
         DontDestroyOnLoad(this.gameObject);
 
         interstitialAd = new InterstitialAd(interstitialAdId);
+        interstitialAd.OnAdClosed += InterstitialAd_onAdClosed;
 
         request = new AdRequest.Builder().Build();
         interstitialAd.LoadAd(request);

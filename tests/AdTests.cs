@@ -40,6 +40,8 @@ public class AdTests
         var ads = new GameObject().AddComponent<AdManager>();
 
         Assert.Contains("Interstitial Loaded and Showed", Printed(ads.ShowInterstitial));
+        Assert.True(ads.IntersititialClosed);
+        Assert.False(ads.InterstitialLoaded);
         Assert.Contains("Interstitial Loaded and Showed", Printed(ads.ShowInterstitial));
     }
 
@@ -52,6 +54,9 @@ public class AdTests
         ads.ShowRewardVideo();
         Assert.True(ads.Givehim);
         Assert.Contains("player is rewarded", Printed(() => ads.gameObject.SendMessage("Update")));
+        ads.Givehim = false;
+        ads.ShowRewardVideo();
+        Assert.True(ads.Givehim);
     }
 
     [Fact]
@@ -60,5 +65,7 @@ public class AdTests
         var ads = new GameObject().AddComponent<Adsmanager>();
 
         Assert.Contains("loaded and showed interstitial", Printed(ads.Showinterstitial));
+        Assert.True(ads.interstitialClosed);
+        Assert.False(ads.interstitialLoaded);
     }
 }
