@@ -47,7 +47,7 @@ namespace UnityEngine
         // Calls the method of that name on each component; a name that none has does nothing.
         public void SendMessage(string methodName)
         {
-            foreach (var component in components.ToArray())
+            foreach (var component in components)
             {
                 Call(component, methodName);
             }
