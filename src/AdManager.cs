@@ -35,6 +35,7 @@ public class AdManager : MonoBehaviour
         else
         {
             Destroy(this.gameObject);
+            return;
         }
         // Keeps the helper and its loaded ads alive through scene changes.
         DontDestroyOnLoad(this.gameObject);

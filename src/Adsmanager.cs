@@ -29,6 +29,7 @@ public class Adsmanager : MonoBehaviour
         else
         {
             Destroy(this.gameObject);
+            return;
         }
         DontDestroyOnLoad(this.gameObject);
 
@@ -45,10 +46,12 @@ public class Adsmanager : MonoBehaviour
 
     public void Showinterstitial()
     {
-        // Each call requests a fresh ad first. It shows only if an ad already reports loaded, and
-        // otherwise just logs.
-        request = new AdRequest.Builder().Build();
-        interstitialAd.LoadAd(request);
+        // Requests a fresh ad only when none is loaded, so that a ready ad is not discarded. It shows
+        // only if an ad reports loaded, and otherwise just logs.
+        if (!interstitialAd.IsLoaded()) {
+            request = new AdRequest.Builder().Build();
+            interstitialAd.LoadAd(request);
+        }
         if (interstitialAd.IsLoaded()) {
             interstitialLoaded = true;
             interstitialAd.Show();

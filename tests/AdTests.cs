@@ -6,6 +6,12 @@ using Xunit;
 // One class, so that xunit runs these one after another: the helpers' statics live across tests.
 public class AdTests
 {
+    public AdTests()
+    {
+        AdManager.Instance = null;
+        Adsmanager.Instance = null;
+    }
+
     private static string Printed(Action action)
     {
         var output = new StringWriter();
@@ -17,8 +23,6 @@ public class AdTests
     [Fact]
     public void EachHelperKeepsOneInstance()
     {
-        AdManager.Instance = null;
-        Adsmanager.Instance = null;
         var first = new GameObject();
         var adManager = first.AddComponent<AdManager>();
         var adsmanager = first.AddComponent<Adsmanager>();
