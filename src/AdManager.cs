@@ -24,7 +24,7 @@ public class AdManager : MonoBehaviour
     public bool Givehim;
 
     AdRequest request;
-    AdRequest request2;
+    AdRequest rewardVideoRequest;
     private void Awake()
     {
         // The first instance becomes Instance. Any later copy destroys its own game object.
@@ -48,9 +48,9 @@ public class AdManager : MonoBehaviour
         // The SDK shares one rewarded-video object, and the ad unit id goes with each load.
         rewardBasedVideo = RewardBasedVideoAd.Instance;
 
-        request2 = new AdRequest.Builder().Build();
+        rewardVideoRequest = new AdRequest.Builder().Build();
 
-        rewardBasedVideo.LoadAd(request2,RewardVideoAdId); 
+        rewardBasedVideo.LoadAd(rewardVideoRequest,RewardVideoAdId); 
        
        rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded; // if I watch the ad completly then I can get a reward
        rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
@@ -74,7 +74,7 @@ public class AdManager : MonoBehaviour
 
    public void HandleRewardBasedVideoClosed (object sender , EventArgs args)
     {
-        rewardBasedVideo.LoadAd(request2, RewardVideoAdId);
+        rewardBasedVideo.LoadAd(rewardVideoRequest, RewardVideoAdId);
 
     }
 
