@@ -59,7 +59,7 @@ public class AdManager : MonoBehaviour
 
     void Update()
     {
-        // Once set, Givehim stays true in the shown code, so this prints every frame from then on.
+        // Nothing sets Givehim back to false, so once set this prints every frame from then on.
         if(Givehim == true)
         {
             print("player is rewarded");
